@@ -60,4 +60,11 @@ namespace MinoLor.Whc.Common.Dto.Base.BaseInterfaces
         /// </summary>
         Guid Guid { get; set; }
     }
+
+    /// <summary>
+    /// Справочник: код и имя
+    /// </summary>
+    public interface IDictionary<TCode> : ICode<TCode>, IName
+    {
+    }
 }
