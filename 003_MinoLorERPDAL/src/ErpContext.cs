@@ -13,6 +13,15 @@ namespace MinoLor.ERP.DAL
     /// </summary>
     public class ErpContext : IdentityDbContext<User, Role, string, UserClaim, UserRole, UserLogin, RoleClaim, UserToken>
     {
+        /// <summary>
+        /// Runs once, before the first context is built: Npgsql keeps mapping DateTime to
+        /// "timestamp without time zone", as the migrations and their snapshot do.
+        /// </summary>
+        static ErpContext()
+        {
+            AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
+        }
+
         public ErpContext(DbContextOptions<ErpContext> options)
             : base(options)
         { }

@@ -552,7 +552,7 @@ namespace MinoLor.ERP.DAL.Migrations
                         new
                         {
                             Id = 2,
-                            Code = "1",
+                            Code = "2",
                             DateBegin = new DateTime(1900, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             DateEnd = new DateTime(2222, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             Description = "рецепт с пометкой «cito» (срочно) обслуживается в течение двух рабочих дней со дня обращения лица к субъекту розничной торговли",

@@ -624,9 +624,7 @@ namespace MinoLor.ERP.DAL.Migrations
 
                     b.HasComment("Отсроченное обслуживание");
 
-                    // Two rows share Code "1", so Code alone does not pick out a single
-                    // delayed-service entry; look them up by Id. There is no unique index on Code
-                    // in this table.
+                    // Each Id equals its Code. There is no unique index on Code in this table.
                     b.HasData(
                         new
                         {
@@ -640,7 +638,7 @@ namespace MinoLor.ERP.DAL.Migrations
                         new
                         {
                             Id = 2,
-                            Code = "1",
+                            Code = "2",
                             DateBegin = new DateTime(1900, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             DateEnd = new DateTime(2222, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             Description = "рецепт с пометкой «cito» (срочно) обслуживается в течение двух рабочих дней со дня обращения лица к субъекту розничной торговли",

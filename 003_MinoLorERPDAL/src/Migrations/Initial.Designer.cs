@@ -5,8 +5,9 @@ using MinoLor.ERP.DAL;
 
 namespace MinoLor.ERP.DAL.Migrations
 {
+    [DbContext(typeof(ErpContext))]
+    [Migration("20210714090000_Initial")]
     public partial class Initial : Migration
     {
-        
     }
 }
