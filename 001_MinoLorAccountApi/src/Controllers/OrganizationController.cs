@@ -35,7 +35,7 @@ namespace MinoLor.Account.Api.Controllers
             if (!string.IsNullOrWhiteSpace(federalOid)) org = org.Where(x => EF.Functions.Like(x.FederalOid.ToLower(), string.Format("%{0}%", federalOid.ToLower())));
 
             var totalCount = await org.CountAsync();
-            if (!string.IsNullOrWhiteSpace(sortBy)) org = org.Skip(pageIndex * pageSize).Take(pageSize).SortBy(sortBy);
+            if (!string.IsNullOrWhiteSpace(sortBy)) org = org.SortBy(sortBy).Skip(pageIndex * pageSize).Take(pageSize);
 
             var organizations = await org.ToListAsync();
 

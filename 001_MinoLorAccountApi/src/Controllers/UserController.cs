@@ -58,7 +58,7 @@ namespace MinoLor.Account.Api.Controllers
 
             if (!string.IsNullOrWhiteSpace(sortBy))
             {
-                users = users.Skip(pageIndex * pageSize).Take(pageSize).SortBy(sortBy);
+                users = users.SortBy(sortBy).Skip(pageIndex * pageSize).Take(pageSize);
             }
 
             var queryResult = await users.ToListAsync();
@@ -86,6 +86,7 @@ namespace MinoLor.Account.Api.Controllers
 
             var result = user.Adapt<RegisterUserDto>();
             result.Roles = userRoles;
+            result.FrmrMedicalStaffPosts = frmrs.Adapt<IEnumerable<FrmrMedicalStaffPostDto>>();
 
             return Ok(result);
         }

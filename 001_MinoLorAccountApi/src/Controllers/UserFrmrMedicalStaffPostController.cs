@@ -41,7 +41,7 @@ namespace MinoLor.Account.Api.Controllers
 
             if (!string.IsNullOrWhiteSpace(sortBy))
             {
-                frmrMedicalStaffPosts = frmrMedicalStaffPosts.Skip(pageIndex * pageSize).Take(pageSize).SortBy(sortBy);
+                frmrMedicalStaffPosts = frmrMedicalStaffPosts.SortBy(sortBy).Skip(pageIndex * pageSize).Take(pageSize);
             }
 
             var queryResult = await frmrMedicalStaffPosts.ToListAsync();

@@ -38,6 +38,7 @@ namespace MinoLor.Account.Api.Controllers
         public async Task<ActionResult<ScannerSettingDto>> AddScannerSetting(string userId, [FromBody]ScannerSettingDto scannerSettingDto)
         {
             var scannerSetting = Mapster.TypeAdapter.Adapt<ScannerSetting>(scannerSettingDto);
+            scannerSetting.UserId = userId;
 
             await accountContext.ScannerSettings.AddAsync(scannerSetting);
             await accountContext.SaveChangesAsync();
