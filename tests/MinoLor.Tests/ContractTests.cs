@@ -101,6 +101,9 @@ public class ContractTests
         Assert.Equal($"{store}{uid}/signed-content", new SignedContentRequest(uid).BuildParameterUriString(store).ToString());
         Assert.Equal($"{store}{uid}/xsl-content?docType=html", new XslContentRequest(uid).BuildParameterUriString(store).ToString());
         Assert.Equal($"{store}{uid}/associations?pageSize=10", new SearchAssocRequest(uid).BuildParameterUriString(store).ToString());
+        var assoc = new SearchAssocRequest(uid, 0) { Kind = new ReferenceCodeValue { Code = "35" }, Organization = new ReferenceCodeValue { Code = "1.2" }, PageNumber = 1 };
+        Assert.Equal($"{store}{uid}/associations?targetKind={{\"code\":\"35\",\"displayName\":null}}&targetOrganization={{\"code\":\"1.2\",\"displayName\":null}}&pageNumber=1",
+            Uri.UnescapeDataString(assoc.BuildParameterUriString(store).ToString()));
 
         Assert.Throws<Exception>(() => new SignedContentRequest(Guid.Empty).BuildParameterUriString(store));
         Assert.Throws<Exception>(() => new XslContentRequest(Guid.Empty).BuildParameterUriString(store));

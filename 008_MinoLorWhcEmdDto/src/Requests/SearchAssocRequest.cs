@@ -53,9 +53,7 @@ namespace MinoLor.Whc.Emd.Dto.Requests
                 {
                     Code = Organization.Code
                 };
-                // The word "Organizаtion" in this key has a non-Latin letter in it, so typing the
-                // key anew gives a different parameter name.
-                parameters.Add(string.Format("targetOrganizаtion={0}", JsonConvert.SerializeObject(orgVal)));
+                parameters.Add(string.Format("targetOrganization={0}", JsonConvert.SerializeObject(orgVal)));
             }
             if (PageSize > 0)
             {

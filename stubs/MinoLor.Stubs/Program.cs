@@ -1,0 +1,3 @@
+// Stand-ins for the outside services that Remd (007) calls: the regional document store
+// (DocumentStore.cs), the PDF service (PdfService.cs) and the XML service (XmlService.cs).
+MinoLor.Stubs.StandIns.Build(args).Run();
