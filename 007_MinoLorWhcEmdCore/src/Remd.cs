@@ -271,8 +271,7 @@ namespace MinoLor.Whc.Emd.Core
 		private static Result.Error[] GetErrors(BaseEmdResponse response)
 		{
 			Result.Error[] errors;
-			// Errors takes precedence even when empty. The empty case ends in the throw below.
-			if (response.Errors != null)
+			if (response.Errors != null && response.Errors.Length > 0)
 				errors = ProcessEmdReqErrors(response.Errors);
 			else if (response.Error.FieldErrors != null && response.Error.FieldErrors.Length > 0)
 				errors = ProcessFieldErrors(response.Error.FieldErrors);

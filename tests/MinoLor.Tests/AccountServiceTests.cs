@@ -48,6 +48,7 @@ public class AccountServiceTests : IClassFixture<AccountService>
         Assert.Equal(new[] { "Поликлиника №3" }, Values(found.Body, "name"));
         Assert.Equal(new[] { "Больница №2" }, Values((await Get("api/organizations?inn=0000002")).Body, "name"));
         Assert.Equal(new[] { "Поликлиника №1" }, Values((await Get("api/organizations?federalOid=643.1&ogrn=7700000001")).Body, "name"));
+        Assert.Single((await Get("api/organizations?name=ПОЛИКЛИНИКА&pageSize=1")).Body["data"]);
 
         var read = await Get($"api/organizations/{id}");
         Assert.Equal(("1027700000001", "1.2.643.1"), ((string)read.Body["ogrn"], (string)read.Body["oid"]));
@@ -56,6 +57,7 @@ public class AccountServiceTests : IClassFixture<AccountService>
         await Put($"api/organizations/{id}", new { id, name = "Поликлиника №1 им. Пирогова", ogrn = "1027700000001", inn = "7700000001", oid = "1.2.643.9" });
         read = await Get($"api/organizations/{id}");
         Assert.Equal(("Поликлиника №1 им. Пирогова", "1.2.643.9"), ((string)read.Body["name"], (string)read.Body["oid"]));
+        Assert.Equal(201, (await Put($"api/organizations/{id}", new { name = "Поликлиника №1", ogrn = "1027700000001" })).Status);
 
         Assert.Equal(200, (await Delete($"api/organizations/{id}")).Status);
         Assert.Equal(404, (await Get($"api/organizations/{id}")).Status);
@@ -73,7 +75,8 @@ public class AccountServiceTests : IClassFixture<AccountService>
         var weak = await Post("api/users", new { userName = "weak", password = "123", roles = new[] { "doctor" } });
         Assert.Equal(500, weak.Status);
         Assert.Contains("PasswordTooShort", (string)weak.Body["message"]);
-        Assert.Contains("Role NOSUCHROLE does not exist", (string)(await Post("api/users",
+        // Identity's own exception is not the service's message: the client gets no internals.
+        Assert.Equal("Internal Server Error", (string)(await Post("api/users",
             new { userName = "norole", password = "Passw0rd!", roles = new[] { "nosuchrole" } })).Body["message"]);
 
         var created = await Post("api/users", new { userName = "ivanov", email = "ivanov@example.ru", name = "Иван", surname = "Иванов",
@@ -85,6 +88,7 @@ public class AccountServiceTests : IClassFixture<AccountService>
         Assert.Equal(new[] { "ivanov" }, Values((await Get($"api/users?fio=ИВАН%20петрович&organizationId={organizationId}")).Body, "userName"));
         Assert.Equal(new[] { "petrova" }, Values((await Get("api/users?name=PETR")).Body, "userName"));
         Assert.Equal(new[] { "petrova", "ivanov" }, Values((await Get("api/users?sortBy=userName%20desc")).Body, "userName").Where(x => x is "ivanov" or "petrova"));
+        Assert.Single((await Get("api/users?pageSize=1")).Body["data"]);
 
         var update = new { userName = "ivanov", email = "i.ivanov@example.ru", name = "Иван", surname = "Иванов", snils = "12345678901",
             organizationId, roles = new[] { "registrar" }, frmrMedicalStaffPosts = posts };
@@ -110,6 +114,7 @@ public class AccountServiceTests : IClassFixture<AccountService>
     {
         var id = (string)(await Post("api/roles", new { name = "auditor" })).Body["id"];
         await Post("api/roles", new { name = "pharmacist" });
+        Assert.Contains("DuplicateRoleName", (string)(await Post("api/roles", new { name = "pharmacist" })).Body["message"]);
         Assert.Superset(new HashSet<string> { "auditor", "pharmacist" }, (await Get("api/roles")).Body.Select(x => (string)x["name"]).ToHashSet());
 
         await Put($"api/roles/{id}", new { name = "chief-auditor" });
@@ -132,7 +137,8 @@ public class AccountServiceTests : IClassFixture<AccountService>
         await Put($"api/users/{id}", new { userName = "surgeon", roles = Array.Empty<string>(), frmrMedicalStaffPosts = posts });
         var own = await Get($"api/users/{id}/frmrMedicalStaffPosts?name=хирург&sortBy=name%20desc");
         Assert.Equal(new[] { "Хирург-онколог", "Хирург детский" }, Values(own.Body, "name"));
-        Assert.Equal(3, (int)(await Get($"api/users/{id}/frmrMedicalStaffPosts")).Body["totalCount"]);
+        var page = (await Get($"api/users/{id}/frmrMedicalStaffPosts?pageSize=2")).Body;
+        Assert.Equal((3, 2), ((int)page["totalCount"], page["data"].Count()));
     }
 
     [Fact]
@@ -153,6 +159,7 @@ public class AccountServiceTests : IClassFixture<AccountService>
 
         await Put($"{url}/{first}", new { id = first, data = new { dpi = 150, color = "gray" }, active = false });
         Assert.Equal("gray", (string)(await Get($"{url}?active=false")).Body["data"][0]["data"]["color"]);
+        Assert.Equal(200, (await Put($"{url}/{first}", new { data = new { dpi = 200 }, active = false })).Status);
         Assert.Equal(404, (await Put($"{url}/999999", new { active = false })).Status);
 
         Assert.Equal(200, (await Delete($"{url}/{first}")).Status);
@@ -166,10 +173,10 @@ public class AccountServiceTests : IClassFixture<AccountService>
     [InlineData("api/frmrMedicalStaffPosts")]
     [InlineData("api/users/x/frmrMedicalStaffPosts")]
     [InlineData("api/users/x/scannerSettings")]
-    public async Task EveryControllerButRolesNeedsAToken(string url)
+    [InlineData("api/roles")]
+    public async Task EveryControllerNeedsAToken(string url)
     {
         using var anonymous = service.CreateClient();
         Assert.Equal(401, (int)(await anonymous.GetAsync(url)).StatusCode);
-        Assert.Equal(200, (int)(await anonymous.GetAsync("api/roles")).StatusCode);
     }
 }

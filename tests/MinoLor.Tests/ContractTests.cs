@@ -62,6 +62,7 @@ public class ContractTests
         Assert.Equal("12345678901", new Patient { Snils = "123-456-789 01" }.Snils);
         Assert.Null(new Patient { Snils = "" }.Snils);
         Assert.Null(new Patient { Snils = null }.Snils);
+        Assert.Null(new Signer { Snils = null }.Snils);
     }
 
     [Theory]

@@ -31,7 +31,8 @@ namespace MinoLor.Account.Api.Controllers
             if (!string.IsNullOrWhiteSpace(name)) fr = fr.Where(x => EF.Functions.Like(x.Name.ToLower(), string.Format("%{0}%", name.ToLower())));
 
             var totalCount = await fr.CountAsync();
-            if (!string.IsNullOrWhiteSpace(sortBy)) fr = fr.SortBy(sortBy).Skip(pageIndex * pageSize).Take(pageSize);
+            if (!string.IsNullOrWhiteSpace(sortBy)) fr = fr.SortBy(sortBy);
+            fr = fr.Skip(pageIndex * pageSize).Take(pageSize);
 
             var frmrs = await fr.ToListAsync();
 

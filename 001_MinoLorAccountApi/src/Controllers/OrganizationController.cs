@@ -35,7 +35,8 @@ namespace MinoLor.Account.Api.Controllers
             if (!string.IsNullOrWhiteSpace(federalOid)) org = org.Where(x => EF.Functions.Like(x.FederalOid.ToLower(), string.Format("%{0}%", federalOid.ToLower())));
 
             var totalCount = await org.CountAsync();
-            if (!string.IsNullOrWhiteSpace(sortBy)) org = org.SortBy(sortBy).Skip(pageIndex * pageSize).Take(pageSize);
+            if (!string.IsNullOrWhiteSpace(sortBy)) org = org.SortBy(sortBy);
+            org = org.Skip(pageIndex * pageSize).Take(pageSize);
 
             var organizations = await org.ToListAsync();
 
@@ -79,7 +80,9 @@ namespace MinoLor.Account.Api.Controllers
         {
             var org = Mapster.TypeAdapter.Adapt<Organization>(organizationDto);
             org.FederalOid = organizationDto.OID;
+            org.Id = id;
             var oldOrganization = await accountContext.Organizations.FindAsync(id);
+            if (oldOrganization == null) return NotFound();
             accountContext.Entry(oldOrganization).CurrentValues.SetValues(org);
             await accountContext.SaveChangesAsync();
 

@@ -1,14 +1,16 @@
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using MinoLor.Account.Models.Domain;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace MinoLor.Account.Api.Controllers
 {
-    [ApiController]
+    [ApiController, Authorize]
     [Route("api/roles")]
     public class RoleController : ControllerBase
     {
@@ -42,7 +44,11 @@ namespace MinoLor.Account.Api.Controllers
         public async Task<ActionResult<IEnumerable<Models.Dto.RoleDto>>> PostRole([FromBody] Role role)
         {
             role.Id = Guid.NewGuid().ToString();
-            await roleManager.CreateAsync(role);
+            var result = await roleManager.CreateAsync(role);
+            if (!result.Succeeded)
+            {
+                throw new Exception(string.Join("\n", result.Errors.Select(x => x.Code + ": " + x.Description)));
+            }
             return Ok(role);
         }
 
@@ -50,8 +56,13 @@ namespace MinoLor.Account.Api.Controllers
         public async Task<ActionResult<IEnumerable<Models.Dto.RoleDto>>> PutRole(string id, [FromBody] Role role)
         {
             var currentRole = await roleManager.FindByIdAsync(id);
+            if (currentRole == null) return NotFound();
             currentRole.Name = role.Name;
-            await roleManager.UpdateAsync(currentRole);
+            var result = await roleManager.UpdateAsync(currentRole);
+            if (!result.Succeeded)
+            {
+                throw new Exception(string.Join("\n", result.Errors.Select(x => x.Code + ": " + x.Description)));
+            }
 
             return Ok(role);
         }
@@ -60,6 +71,7 @@ namespace MinoLor.Account.Api.Controllers
         public async Task<ActionResult<IEnumerable<Models.Dto.RoleDto>>> DeleteRole(string id)
         {
             var role = await roleManager.FindByIdAsync(id);
+            if (role == null) return NotFound();
             await roleManager.DeleteAsync(role);
             return Ok();
         }

@@ -58,8 +58,10 @@ namespace MinoLor.Account.Api.Controllers
 
             if (!string.IsNullOrWhiteSpace(sortBy))
             {
-                users = users.SortBy(sortBy).Skip(pageIndex * pageSize).Take(pageSize);
+                users = users.SortBy(sortBy);
             }
+
+            users = users.Skip(pageIndex * pageSize).Take(pageSize);
 
             var queryResult = await users.ToListAsync();
 
@@ -115,7 +117,12 @@ namespace MinoLor.Account.Api.Controllers
                 throw new Exception(string.Join("\n", result.Errors.Select(x => x.Code + ": " + x.Description)));
             }
 
-            await userManager.AddToRolesAsync(user, registerUserDto.Roles);
+            var rolesResult = await userManager.AddToRolesAsync(user, registerUserDto.Roles);
+
+            if (!rolesResult.Succeeded)
+            {
+                throw new Exception(string.Join("\n", rolesResult.Errors.Select(x => x.Code + ": " + x.Description)));
+            }
 
             return CreatedAtAction(nameof(GetUserById), new { id = user.Id }, user.Adapt<UserDto>());
         }
@@ -147,8 +154,13 @@ namespace MinoLor.Account.Api.Controllers
             var addedRoles = userDto.Roles.Except(userRoles);
             var removedRoles = userRoles.Except(userDto.Roles);
 
-            await userManager.AddToRolesAsync(user, addedRoles);
-            await userManager.RemoveFromRolesAsync(user, removedRoles);
+            var addRolesResult = await userManager.AddToRolesAsync(user, addedRoles);
+            var removeRolesResult = await userManager.RemoveFromRolesAsync(user, removedRoles);
+
+            if (!addRolesResult.Succeeded || !removeRolesResult.Succeeded)
+            {
+                throw new Exception(string.Join("\n", addRolesResult.Errors.Concat(removeRolesResult.Errors).Select(x => x.Code + ": " + x.Description)));
+            }
 
             user.UserFrmrMedicalStaffPosts = userDto.FrmrMedicalStaffPosts.Select(x => new UserFrmrMedicalStaffPost
             {

@@ -41,8 +41,10 @@ namespace MinoLor.Account.Api.Controllers
 
             if (!string.IsNullOrWhiteSpace(sortBy))
             {
-                frmrMedicalStaffPosts = frmrMedicalStaffPosts.SortBy(sortBy).Skip(pageIndex * pageSize).Take(pageSize);
+                frmrMedicalStaffPosts = frmrMedicalStaffPosts.SortBy(sortBy);
             }
+
+            frmrMedicalStaffPosts = frmrMedicalStaffPosts.Skip(pageIndex * pageSize).Take(pageSize);
 
             var queryResult = await frmrMedicalStaffPosts.ToListAsync();
 

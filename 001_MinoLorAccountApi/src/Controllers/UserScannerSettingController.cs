@@ -50,6 +50,7 @@ namespace MinoLor.Account.Api.Controllers
             var scannerSetting = Mapster.TypeAdapter.Adapt<ScannerSetting>(scannerSettingDto);
             var scannerSettingFromDb = await accountContext.ScannerSettings.FirstOrDefaultAsync(x => x.UserId == userId && x.Id == scannerSettingId);
             if (scannerSettingFromDb == null) return NotFound();
+            scannerSetting.Id = scannerSettingFromDb.Id;
             scannerSetting.UserId = scannerSettingFromDb.UserId;
             accountContext.Entry(scannerSettingFromDb).CurrentValues.SetValues(scannerSetting);
             await accountContext.SaveChangesAsync();

@@ -45,7 +45,7 @@ namespace MinoLor.Whc.Emd.Dto.Requests
                 {
                     Code = Kind.Code
                 };
-                parameters.Add(string.Format("targetKind={0}", JsonConvert.SerializeObject(kindVal)));
+                parameters.Add(string.Format("targetKind={0}", Uri.EscapeDataString(JsonConvert.SerializeObject(kindVal))));
             }
             if (Organization != null && !string.IsNullOrEmpty(Organization.Code))
             {
@@ -53,7 +53,7 @@ namespace MinoLor.Whc.Emd.Dto.Requests
                 {
                     Code = Organization.Code
                 };
-                parameters.Add(string.Format("targetOrganization={0}", JsonConvert.SerializeObject(orgVal)));
+                parameters.Add(string.Format("targetOrganization={0}", Uri.EscapeDataString(JsonConvert.SerializeObject(orgVal))));
             }
             if (PageSize > 0)
             {

@@ -46,19 +46,18 @@ namespace MinoLor.Whc.Emd.Dto.Requests
             }
             if (!String.IsNullOrEmpty(DocumentNumber))
             {
-                // Values are not URL-encoded, and the JSON for kind and organization is placed in
-                // the query as raw text.
-                parameters.Add(string.Format("documentNumber={0}", DocumentNumber));
+                // Values, the JSON for kind and organization too, are URL-encoded.
+                parameters.Add(string.Format("documentNumber={0}", Uri.EscapeDataString(DocumentNumber)));
             }
             if (!String.IsNullOrEmpty(EmdrId))
             {
-                parameters.Add(string.Format("emdrId={0}", EmdrId));
+                parameters.Add(string.Format("emdrId={0}", Uri.EscapeDataString(EmdrId)));
             }
             if (Kind != null && !string.IsNullOrEmpty(Kind.Code))
             {
                 var kind = new SprValue();
                 kind.Code = Kind.Code;
-                parameters.Add(string.Format("kind={0}", JsonConvert.SerializeObject(kind)));
+                parameters.Add(string.Format("kind={0}", Uri.EscapeDataString(JsonConvert.SerializeObject(kind))));
             }
             if (LocalUid != Guid.Empty)
             {
@@ -66,13 +65,13 @@ namespace MinoLor.Whc.Emd.Dto.Requests
             }
             if (!String.IsNullOrEmpty(MedicalCaseId))
             {
-                parameters.Add(string.Format("medicalCaseId={0}", MedicalCaseId));
+                parameters.Add(string.Format("medicalCaseId={0}", Uri.EscapeDataString(MedicalCaseId)));
             }
             if (Organization != null && !string.IsNullOrEmpty(Organization.Code))
             {
                 var organization = new SprValue();
                 organization.Code = Organization.Code;
-                parameters.Add(string.Format("organization={0}", JsonConvert.SerializeObject(organization)));
+                parameters.Add(string.Format("organization={0}", Uri.EscapeDataString(JsonConvert.SerializeObject(organization))));
             }
             if (PatientLocalId != Guid.Empty)
             {
@@ -80,7 +79,7 @@ namespace MinoLor.Whc.Emd.Dto.Requests
             }
             if (!String.IsNullOrEmpty(PatientSnils))
             {
-                parameters.Add(string.Format("patientSnils={0}", PatientSnils));
+                parameters.Add(string.Format("patientSnils={0}", Uri.EscapeDataString(PatientSnils)));
             }
             if (PageSize > 0)
             {

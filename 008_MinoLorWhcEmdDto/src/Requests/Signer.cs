@@ -40,7 +40,7 @@ namespace MinoLor.Whc.Emd.Dto.Requests
             {
                 // Removes dashes and spaces, so "123-456-789 01" is stored as "12345678901". No
                 // other characters are removed.
-                this.snils = value.Replace("-", "").Replace(" ", "");
+                this.snils = value?.Replace("-", "").Replace(" ", "");
             }
         }
 
