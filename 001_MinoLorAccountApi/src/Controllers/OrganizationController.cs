@@ -24,7 +24,7 @@ namespace MinoLor.Account.Api.Controllers
         }
 
         [HttpGet]
-        public async Task<ActionResult<MetaData<IEnumerable<OrganizationDto>>>> GeOrganization(string name = "",
+        public async Task<ActionResult<MetaData<IEnumerable<OrganizationDto>>>> GetOrganizations(string name = "",
             string ogrn = "", string inn = "", string federalOid = "", int pageIndex = 0, int pageSize = 10, string sortBy = "")
         {
             IQueryable<Organization> org = accountContext.Organizations.AsQueryable();

@@ -74,7 +74,7 @@ namespace MinoLor.Account.Api.Controllers
         }
 
         [HttpDelete("{scannerSettingId}")]
-        public async Task<ActionResult<ScannerSettingActiveDto>> DeleteScannerSettingActive(string userId, int scannerSettingId)
+        public async Task<ActionResult<ScannerSettingActiveDto>> DeleteScannerSetting(string userId, int scannerSettingId)
         {
             var scannerSetting = await accountContext.ScannerSettings.FirstOrDefaultAsync(x=>x.UserId==userId && x.Id== scannerSettingId);
             if (scannerSetting == null) return NotFound();

@@ -32,7 +32,7 @@ namespace MinoLor.Account.Api.Error
         {
             _logger.LogError(exception, "Unhandled exception");
             context.Response.ContentType = "application/json";
-            context.Response.StatusCode = (int)StatusCodes.Status500InternalServerError;
+            context.Response.StatusCode = StatusCodes.Status500InternalServerError;
             return context.Response.WriteAsync(new ErrorDetails()
             {
                 StatusCode = context.Response.StatusCode,

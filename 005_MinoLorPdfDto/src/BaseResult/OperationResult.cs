@@ -1,21 +1,30 @@
 using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System;
 
 namespace MinoLor.Pdf.Dto.BaseResult
 {
-    public class OperationResult<T>: OperationResult
+    /// <summary>
+    /// Non-generic result without payload; its factories never set requestId, leaving it null.
+    /// </summary>
+    public class OperationResult
     {
-        [JsonProperty("Data")]
-        public T Data { get; set; }
+        [JsonProperty("Errors")]
+        public Error[] Errors { get; set; }
+
+        [JsonProperty("Result")]
+        public ResultType Result { get; set; }
 
         /// <summary>
-        /// Errors always carry one message here, and Data may still be set alongside the error.
+        /// Serialized under its own lowercase name, unlike the explicitly named properties above.
         /// </summary>
-        public static OperationResult<T> Error(string errorText, T data = default, string reqId = "")
+        public string requestId { get; set; }
+
+        public static OperationResult Error(string errorText)
         {
-            var result = new OperationResult<T>();
-            result.Data = data;
-            result.requestId = reqId;
-            result.Errors = new[]{
+            var result = new OperationResult();
+            result.Errors = new[]
+               {
                     new Error(errorText)
                 };
             result.Result = ResultType.Error;
@@ -23,36 +32,42 @@ namespace MinoLor.Pdf.Dto.BaseResult
         }
 
         /// <summary>
-        /// Prefixes the message with a fixed service-error text; no request id is passed, so it
-        /// stays empty.
+        /// Unlike the generic version, the exception message is used without any prefix.
         /// </summary>
-        public static OperationResult<T> Error(System.Exception e, T data = default)
+        public static OperationResult Error(Exception e)
         {
-            return OperationResult<T>.Error("Ошибка сервиса взаимодействия: " + e.Message, data);
+            return Error(e.Message);
         }
 
-        public static OperationResult<T> Error(Error[] errors, T data = default, string reqId = "")
+        public static OperationResult Error(Error[] errors)
         {
-            return new OperationResult<T>
+            return new OperationResult
             {
-                Data = data,
-                requestId = reqId,
                 Errors = errors,
                 Result = ResultType.Error
             };
         }
 
-        /// <summary>
-        /// Errors stays null on success, so callers must check Result rather than Errors length.
-        /// </summary>
-        public static OperationResult<T> Success(T data = default, string reqId = "")
+        public static OperationResult Success()
         {
-            return new OperationResult<T>
+            return new OperationResult
             {
-                Data = data,
-                requestId = reqId,
                 Result = ResultType.Success
             };
         }
+    }
+
+    /// <summary>
+    /// Serialized as names, so renaming a member changes the JSON contract.
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum ResultType
+    {
+        /// <summary>
+        /// Zero is the default for a result whose Result was never assigned.
+        /// </summary>
+        Unknown = 0,
+        Success = 1,
+        Error = 2
     }
 }

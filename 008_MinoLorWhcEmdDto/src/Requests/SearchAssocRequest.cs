@@ -28,8 +28,6 @@ namespace MinoLor.Whc.Emd.Dto.Requests
 
         public override Uri BuildParameterUriString(string remdAddress)
         {
-            var localUid = LocalUid;
-
             // Throws before any address is built; the message names the direction for
             // medical-social examination.
             if (LocalUid == Guid.Empty)
@@ -68,7 +66,7 @@ namespace MinoLor.Whc.Emd.Dto.Requests
             var uri = new Uri(remdAddress);
             // Relative to the base, so the base needs a trailing slash or its last segment is
             // replaced.
-            var reqUri = localUid.ToString().ToLower() + "/associations?" + String.Join("&", parameters);
+            var reqUri = LocalUid.ToString().ToLower() + "/associations?" + String.Join("&", parameters);
             // For example, base ".../emd/" with uid AB gives
             // ".../emd/ab/associations?pageSize=10".
             return new Uri(uri, reqUri);

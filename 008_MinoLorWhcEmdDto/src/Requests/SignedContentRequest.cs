@@ -13,8 +13,6 @@ namespace MinoLor.Whc.Emd.Dto.Requests
 
         public override Uri BuildParameterUriString(string remdAddress)
         {
-            var localUid = LocalUid;
-
             // An empty uid throws, so the request never goes out for every document.
             if (LocalUid == Guid.Empty)
             {
@@ -23,7 +21,7 @@ namespace MinoLor.Whc.Emd.Dto.Requests
             
             var uri = new Uri(remdAddress);
             // The Guid is lowercased, and the base address needs a trailing slash.
-            var reqUri = localUid.ToString().ToLower() + "/signed-content";
+            var reqUri = LocalUid.ToString().ToLower() + "/signed-content";
             return new Uri(uri, reqUri);
         }
     }
